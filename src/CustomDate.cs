@@ -1,0 +1,108 @@
+using System;
+using System.Globalization;
+
+namespace Obravel.Common
+{
+    public static class CustomDate
+    {
+        private static readonly DateTime StartDateTime = new DateTime(2000, 01, 01, 0, 0, 0, DateTimeKind.Utc);
+
+        /// <summary>
+        /// Offset in milliseconds added to every conversion, so all results move with it.
+        /// </summary>
+        public static long timeShift = 0;
+
+        public static int Now
+        {
+            get
+            {
+                // Fits an int for about 68 years of seconds past the start.
+                return SecondsSinceReferenceDate(DateTime.UtcNow);
+            }
+        }
+
+        public static double RealNow
+        {
+            get { return TimeSpanSinceRefenceDate(DateTime.UtcNow.Ticks).TotalSeconds; }
+        }
+
+        public static int BeginOfNextDay
+        {
+            get
+            {
+                var date = DateTime.UtcNow.Date.AddDays(1);
+                return SecondsSinceReferenceTicks(date.Ticks);
+            }
+        }
+
+        public static int BeginOfDay
+        {
+            get
+            {
+                var date = DateTime.UtcNow.Date;
+                return SecondsSinceReferenceTicks(date.Ticks);
+            }
+        }
+
+        public static int EndOfDay
+        {
+            get
+            {
+                // Last whole second of the current UTC day.
+                return BeginOfNextDay - 1;
+            }
+        }
+
+        public static int Days
+        {
+            get
+            {
+                var date = DateTime.UtcNow.Date;
+                // Counts days from DateTime.MinValue, not from the start, and ignores timeShift.
+                return new TimeSpan(date.Ticks).Days;
+            }
+        }
+
+        public static int Weeks
+        {
+            get
+            {
+                var date = DateTime.UtcNow;
+                // Week numbers restart each year; multiplying by the year gives the key, e.g. week
+                // 10 yields 10 × year.
+                var weeks = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(date, CalendarWeekRule.FirstDay, DayOfWeek.Monday);
+                return weeks * date.Year;
+            }
+        }
+
+        public static int Month
+        {
+            get
+            {
+                var date = DateTime.UtcNow;
+                return date.Month * date.Year;
+            }
+        }
+
+        public static Int32 SecondsSinceReferenceDate(DateTime date)
+        {
+            return SecondsSinceReferenceTicks(date.Ticks);
+        }
+
+        public static int SecondsSinceReferenceTicks(long ticks)
+        {
+            // The cast truncates toward zero, dropping fractional seconds.
+            return (int)TimeSpanSinceRefenceDate(ticks).TotalSeconds;
+        }
+
+        private static TimeSpan TimeSpanSinceRefenceDate(long ticks)
+        {
+            return new TimeSpan(ticks - StartDateTime.Ticks + (timeShift * TimeSpan.TicksPerMillisecond));
+        }
+
+        public static DateTime DateTimeFromSeconds(Int32 seconds)
+        {
+            return StartDateTime.AddMilliseconds(timeShift).AddSeconds(seconds);
+        }
+    }
+}
