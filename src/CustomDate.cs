@@ -8,7 +8,7 @@ namespace Obravel.Common
         private static readonly DateTime StartDateTime = new DateTime(2000, 01, 01, 0, 0, 0, DateTimeKind.Utc);
 
         /// <summary>
-        /// Offset in milliseconds added to every conversion, so all results move with it.
+        /// Offset in milliseconds, added when a time becomes seconds and taken off when seconds become a time.
         /// </summary>
         public static long timeShift = 0;
 
@@ -102,7 +102,7 @@ namespace Obravel.Common
 
         public static DateTime DateTimeFromSeconds(Int32 seconds)
         {
-            return StartDateTime.AddMilliseconds(timeShift).AddSeconds(seconds);
+            return StartDateTime.AddMilliseconds(-timeShift).AddSeconds(seconds);
         }
     }
 }

@@ -60,5 +60,21 @@ namespace Obravel.Common.Tests
             Assert.Equal(86401, CustomDate.SecondsSinceReferenceDate(date));
             Assert.Equal(86401, CustomDate.SecondsSinceReferenceTicks(date.Ticks));
         }
+
+        [Fact]
+        public void DateRoundTripsThroughSecondsUnderTimeShift()
+        {
+            try
+            {
+                CustomDate.timeShift = 3600000;
+                DateTime date = new DateTime(2026, 12, 13, 10, 0, 0, DateTimeKind.Utc);
+
+                Assert.Equal(date, CustomDate.DateTimeFromSeconds(CustomDate.SecondsSinceReferenceDate(date)));
+            }
+            finally
+            {
+                CustomDate.timeShift = 0;
+            }
+        }
     }
 }
