@@ -23,7 +23,7 @@ namespace Obravel.Common
 
         public static double RealNow
         {
-            get { return TimeSpanSinceRefenceDate(DateTime.UtcNow.Ticks).TotalSeconds; }
+            get { return TimeSpanSinceReferenceDate(DateTime.UtcNow.Ticks).TotalSeconds; }
         }
 
         public static int BeginOfNextDay
@@ -92,10 +92,10 @@ namespace Obravel.Common
         public static int SecondsSinceReferenceTicks(long ticks)
         {
             // The cast truncates toward zero, dropping fractional seconds.
-            return (int)TimeSpanSinceRefenceDate(ticks).TotalSeconds;
+            return (int)TimeSpanSinceReferenceDate(ticks).TotalSeconds;
         }
 
-        private static TimeSpan TimeSpanSinceRefenceDate(long ticks)
+        private static TimeSpan TimeSpanSinceReferenceDate(long ticks)
         {
             return new TimeSpan(ticks - StartDateTime.Ticks + (timeShift * TimeSpan.TicksPerMillisecond));
         }
