@@ -49,7 +49,7 @@ namespace Obravel.Common
 
         public static Int32 ByteByteByteByteToInt(byte b, byte b1, byte b2, byte b3)
         {
-            return (Int32)((b << 24) | (b1 << 16) | (b2 << 8) | b3);
+            return (b << 24) | (b1 << 16) | (b2 << 8) | b3;
         }
 
         public static void ShortToByteByte(Int16 value, out byte b1, out byte b2)
