@@ -30,8 +30,7 @@ namespace Obravel.Common
         {
             // Index 0 adds nothing.
             ByteIndex byteIndex = (ByteIndex) Enum.GetValues(typeof(ByteIndex)).GetValue(index);
-            from |= byteIndex;
-            return from;
+            return from | byteIndex;
         }
     }
 }

@@ -30,8 +30,7 @@ namespace Obravel.Common
         {
             get
             {
-                var date = DateTime.UtcNow.Date.AddDays(1);
-                return SecondsSinceReferenceTicks(date.Ticks);
+                return SecondsSinceReferenceTicks(DateTime.UtcNow.Date.AddDays(1).Ticks);
             }
         }
 
@@ -39,8 +38,7 @@ namespace Obravel.Common
         {
             get
             {
-                var date = DateTime.UtcNow.Date;
-                return SecondsSinceReferenceTicks(date.Ticks);
+                return SecondsSinceReferenceTicks(DateTime.UtcNow.Date.Ticks);
             }
         }
 
@@ -57,9 +55,8 @@ namespace Obravel.Common
         {
             get
             {
-                var date = DateTime.UtcNow.Date;
                 // Counts days from DateTime.MinValue, not from the start, and ignores timeShift.
-                return new TimeSpan(date.Ticks).Days;
+                return new TimeSpan(DateTime.UtcNow.Date.Ticks).Days;
             }
         }
 

@@ -7,27 +7,23 @@ namespace Obravel.Common
         public static long SetBit(long value, int bitIndex)
         {
             // Cast before shifting: an int shift would take the count modulo 32, not 64.
-            long setMask = (long)1 << bitIndex;
-            return value | setMask;
+            return value | ((long)1 << bitIndex);
         }
 
         public static long UnsetBit(long value, int bitIndex)
         {
-            long setMask = (long)1 << bitIndex;
-            return value & ~setMask;
+            return value & ~((long)1 << bitIndex);
         }
 
         public static Int32 SetBit(Int32 value, int bitIndex)
         {
             // Shift count is taken modulo 32, so bitIndex 32 acts on bit 0.
-            int setMask = 1 << bitIndex;
-            return value | setMask;
+            return value | (1 << bitIndex);
         }
 
         public static Int32 UnsetBit(Int32 value, int bitIndex)
         {
-            int setMask = 1 << bitIndex;
-            return value & ~setMask;
+            return value & ~(1 << bitIndex);
         }
 
         public static bool BitIsSet(long value, int bitIndex)
